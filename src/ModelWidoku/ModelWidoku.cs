@@ -14,8 +14,7 @@ namespace FileChooserDemo.ModelWidoku {
                 // Built once on first read and reused, so bindings always get the same command.
                 if (this.zmianaŚcieżki == null)
                     this.zmianaŚcieżki = new MvvmCommand(parametr => {
-                        // Casts the parameter to string, so it shows an empty path for null.
-                        MessageBox.Show("Command: " + (string)parametr);
+                        MessageBox.Show("Command: " + parametr);
                     }, null);
 
                 return this.zmianaŚcieżki;
